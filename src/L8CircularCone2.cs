@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Marked as L8Part, so it is destroyed when the scene completes.
+/// </summary>
+public class L8CircularCone2 : L8TouchBase, L8Part
+{  
+    public override void OnWhenCompleteScene ()
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Marked as L8Part, so it is destroyed when the scene completes.
+/// </summary>
+public class L8Rectangular2 : L8TouchBase, L8Part
+{
+    public override void OnWhenCompleteScene ()
+    {
+        
+    }
+}

@@ -1,0 +1,110 @@
+using UnityEngine;
+
+public class SCTouchButton2D : SCTouchBase2D {
+	
+	public Sprite desSprite;
+	
+	private Sprite srcSprite;
+	private float clickTime=0;
+	private bool _isout=false;
+	private bool _init=true;
+	/// <summary>
+	/// _init is never cleared, so the source sprite is recaptured on every press.
+	/// </summary>
+	private void Init(){
+		if (!_init)return;
+		if (sprender != null) {	
+			srcSprite=sprender.sprite;			
+			if(desSprite==null){
+				desSprite=srcSprite;
+			}
+		}
+	}
+	
+	public virtual void OnSpriteSource()
+	{
+		if (srcSprite != null) {
+			if (sprender.sprite == desSprite) {
+				sprender.sprite = srcSprite;
+			}
+		}
+	}
+	
+	public virtual void OnSpriteDestion()
+	{
+		if (desSprite != null) {
+			if(sprender.sprite==srcSprite){
+				sprender.sprite=desSprite;
+			}
+		}
+	}
+
+	public virtual void OnClick(){
+		if (debug) {
+			print ("onclick "+name);
+		}
+	}
+	
+	public virtual void OnPress(){
+		OnSpriteDestion ();
+	}
+	
+	public virtual void OnOut(){
+		OnSpriteSource ();
+	}
+
+	public virtual void OnBack(){
+		OnSpriteDestion ();
+	}
+	
+	public virtual void OnCacel(){
+		OnSpriteSource ();
+		
+	}
+	
+	public override bool OnTouchDown(Vector3 T){
+		Init ();
+		OnPress ();
+		_isout = false;
+		return base.OnTouchDown (T);
+	}
+	
+	public override bool OnTouchMove(Vector3 T){
+		// Hit test uses Input.mousePosition rather than T, which already holds world coordinates.
+		if (JudgeRayHitButton (Input.mousePosition)) {
+			if(_isout){
+				OnBack();
+			}
+			_isout=false;
+		}else{
+			if(!_isout){
+				OnOut();
+			}
+			_isout=true;
+		}
+		return base.OnTouchMove (T);
+	}
+	
+	public override bool OnDragOut(){
+		OnOut ();
+		return base.OnDragOut ();
+	}
+	
+	public override bool OnTouchUp(Vector3 T){
+		// clickTime stays 0, so this compares against game start: clicks within the first 0.16 s
+		// are ignored.
+		if (Time.time - clickTime > 0.16f) {
+			OnClick();
+		}
+		return false;
+	}
+	
+	public override void OnTouchOver(Vector3 T){
+		OnCacel ();
+		base.OnTouchOver (T);
+	}
+	
+	protected void Register(Sprite _sprite){
+		desSprite = _sprite;
+	}
+}
