@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class SCTouchButton : SCTouchBase {
+public class SCTouchButton : SCTouchBase2D {
 	
 	public Sprite desSprite;
 	

@@ -15,3 +15,5 @@ public delegate bool DelegateBFromG (GameObject g);
 public delegate bool DelegateBFromB (bool b);
 public delegate Vector2 Delegate2DFromV ();
 public delegate Vector3 Delegate3DFromV ();
+public delegate void DelegateVFromV ();
+public delegate void DelegateVFromF (float f);

@@ -104,7 +104,7 @@ public class ToolManagerBase : MonoBehaviour {
 	
 	
 	private GameObject[] _mSomeAppearEffect;
-	protected void setSomeAppearEffect(EffectType[] list) {
+	protected void setSomeAppearEffect(params EffectType[] list) {
 		
 		// A null or empty list becomes one default entry (EffectBlue), so there is always an
 		// effect to pick.
