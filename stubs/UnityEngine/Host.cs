@@ -41,16 +41,22 @@ namespace UnityEngine
         {
             if (prefabs.TryGetValue(path, out var p)) return p;
             if (!prefabBuilders.TryGetValue(path, out var build)) return null;
+            return prefabs[path] = BuildPrefab(build);
+        }
+
+        /// <summary>Builds a template outside the scene: never updated, never found, only copied.</summary>
+        public static GameObject BuildPrefab(Func<GameObject> build)
+        {
             bool was = buildingPrefab;
             buildingPrefab = true;
-            try { p = build(); }
+            try { return build(); }
             finally { buildingPrefab = was; }
-            return prefabs[path] = p;
         }
 
         /// <summary>Starts afresh: no objects, time zero, input released.</summary>
         public static void Reset()
         {
+            foreach (var g in Live().Where(g => g.transform.parent == null).ToList()) Kill(g);
             objects.Clear(); coroutines.Clear(); doomed.Clear(); Printed.Clear();
             pendingLevel = null; time = deltaTime = fixedTime = 0; QuitRequested = false; LoadedScene = "";
             Input.Reset();
@@ -238,7 +244,7 @@ namespace UnityEngine
         {
             for (; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsNotSerialized && !f.IsInitOnly) yield return f;
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly) yield return f;
         }
         static void CopyFields(object src, object dst, Dictionary<object, object> map)
         {
