@@ -21,6 +21,16 @@ public abstract class Play
         Host.Frame();
     }
 
+    /// <summary>Drags each piece in turn from the bottom-right corner onto its spot.</summary>
+    protected static void PlaceAll(params (float x, float y)[] spots)
+    {
+        foreach (var s in spots)
+        {
+            Pointer.Drag(5.5f, -4, s.x, s.y);
+            Host.Run(1.5f);
+        }
+    }
+
     protected static bool Printed(string line) => Host.Printed.Contains(line);
 
     protected static GameObject Find(string name) => Host.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);

@@ -134,8 +134,13 @@ namespace UnityEngine
         public float speed = 1;
         string current;
         float stateTime;
-        readonly HashSet<string> triggers = new HashSet<string>();
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        HashSet<string> triggers = new HashSet<string>();
+        Dictionary<string, float> floats = new Dictionary<string, float>();
+        internal override void AfterCopy()
+        {
+            triggers = new HashSet<string>(triggers);
+            floats = new Dictionary<string, float>(floats);
+        }
 
         /// <summary>Host side: adds a state; the first one added is where the animator starts.</summary>
         public State AddState(string name, float length = 1, string next = null, params (float, string)[] events)
@@ -196,7 +201,8 @@ namespace UnityEngine
             public float lifetime, startLifetime, size;
             public Color color;
         }
-        readonly List<Particle> live = new List<Particle>();
+        List<Particle> live = new List<Particle>();
+        internal override void AfterCopy() => live = new List<Particle>(live);
         public bool isPlaying { get; private set; }
         public bool enableEmission = true;
         public bool playOnAwake;

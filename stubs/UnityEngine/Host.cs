@@ -248,6 +248,15 @@ namespace UnityEngine
         }
         static void CopyFields(object src, object dst, Dictionary<object, object> map)
         {
+            if (src is Component c && !(src is MonoBehaviour))
+            {
+                // An engine component: all its state, then its own fix-ups.
+                for (Type t = src.GetType(); t != typeof(Component); t = t.BaseType)
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        f.SetValue(dst, CopyValue(f.GetValue(src), map));
+                ((Component)dst).AfterCopy();
+                return;
+            }
             foreach (var f in SerializedFields(src.GetType())) f.SetValue(dst, CopyValue(f.GetValue(src), map));
         }
         static object CopyValue(object v, Dictionary<object, object> map)
@@ -267,7 +276,7 @@ namespace UnityEngine
                 foreach (var x in l) r.Add(CopyValue(x, map));
                 return r;
             }
-            if (t.IsClass && t.IsDefined(typeof(SerializableAttribute)) && t != typeof(string))
+            if (t.IsClass && t.IsDefined(typeof(SerializableAttribute)) && t.Assembly != typeof(object).Assembly)
             {
                 object r = Activator.CreateInstance(t, true);
                 CopyFields(v, r, map);
