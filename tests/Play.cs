@@ -27,7 +27,7 @@ public abstract class Play
         foreach (var s in spots)
         {
             Pointer.Drag(5.5f, -4, s.x, s.y);
-            Host.Run(1.5f);
+            Host.Run(2.5f);
         }
     }
 
