@@ -84,7 +84,7 @@ public class BOSound
     public static void four_daoju_quanpingtexiao() { Play("four_daoju_quanpingtexiao"); }
     public static void four_duohua_dianji() { Play("four_duohua_dianji"); }
     public static void four_huoche_pengqi() { Play("four_huoche_pengqi"); }
-    public static void four_huoche_yunxing(GameObject g) { SCSound.Single.Play("four_huoche_yunxing", g); }
+    public static void four_huoche_yunxing(GameObject g) { SCSound.Single.Play("four_huoche_yunxing", g, true); }
     public static void four_xiaonanhai_dianjitiao() { Play("four_xiaonanhai_dianjitiao"); }
     public static void four_xiaonanhai_paoshaxiao() { Play("four_xiaonanhai_paoshaxiao"); }
     public static void four_xiaoniao_peng() { Play("four_xiaoniao_peng"); }
@@ -94,7 +94,7 @@ public class BOSound
     public static void four_xiaonvhai_paoshaxiao() { Play("four_xiaonvhai_paoshaxiao"); }
     public static void four_yun_bianda() { Play("four_yun_bianda"); }
     public static void four_yun_xiaoyunchuxian() { Play("four_yun_xiaoyunchuxian"); }
-    public static void four_yun_xiayu(GameObject g) { SCSound.Single.Play("four_yun_xiayu", g); }
+    public static void four_yun_xiayu(GameObject g) { SCSound.Single.Play("four_yun_xiayu", g, true); }
     public static void four_zhiwu_kaihua() { Play("four_zhiwu_kaihua"); }
     public static void four_zhiwu_pengzhang() { Play("four_zhiwu_pengzhang"); }
     public static void moshi_batton_click() { Play("moshi_batton_click"); }
@@ -143,7 +143,7 @@ public class BOSound
     public static void six_beike_haidaochuan() { Play("six_beike_haidaochuan"); }
     public static void six_beike_san() { Play("six_beike_san"); }
     public static void six_beike_zhenzhu() { Play("six_beike_zhenzhu"); }
-    public static void six_hailang(GameObject g) { SCSound.Single.Play("six_hailang", g); }
+    public static void six_hailang(GameObject g) { SCSound.Single.Play("six_hailang", g, true); }
     public static void six_haima_tupaopao() { Play("six_haima_tupaopao"); }
     public static void six_jingyu_pengshui() { Play("six_jingyu_pengshui"); }
     public static void six_jingyu_youdong() { Play("six_jingyu_youdong"); }

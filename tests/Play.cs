@@ -5,8 +5,11 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public abstract class Play
+public abstract class Play : System.IDisposable
 {
+    /// <summary>A script's exception fails the test that ran it.</summary>
+    public void Dispose() => Assert.DoesNotContain(Host.Printed, l => l.StartsWith("EXCEPTION"));
+
     protected Play()
     {
         Host.Echo = false;

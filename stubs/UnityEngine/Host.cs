@@ -117,10 +117,16 @@ namespace UnityEngine
             if (r is IEnumerator e && c is MonoBehaviour mb) StartCoroutine(mb, e, name);
             return r;
         }
+        /// <summary>As Unity: a script's exception is logged and the frame goes on.</summary>
         static object Run(Func<object> f)
         {
             try { return f(); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (Exception e)
+            {
+                while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                Print("EXCEPTION " + e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace?.Split('\n')[0]);
+                return null;
+            }
         }
 
         /// <summary>Calls the method on each component that has it, with the argument or with none.</summary>
@@ -158,7 +164,7 @@ namespace UnityEngine
         {
             if (c.done) return;
             if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { c.done = true; return; }
-            if (!c.routine.MoveNext()) { c.done = true; return; }
+            if (!(bool)(Run(() => c.routine.MoveNext()) ?? false)) { c.done = true; return; }
             object y = c.routine.Current;
             c.waitUntil = y is WaitForSeconds w ? time + w.seconds : time + 1e-6f;
             c.waitFor = y as Coroutine;

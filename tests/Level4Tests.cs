@@ -1,0 +1,54 @@
+// Level 4, the countryside train: the train brings the children, the landscape scrolls.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class Level4Tests : Play
+{
+    public Level4Tests()
+    {
+        Load("Level4");
+        Host.Run(1);
+        Pointer.Drag(5.5f, -4, 0, 0);
+        Host.Run(1.2f);
+        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L4Tree_apple").transform.position);
+        PlaceAll((-5.5f, 1), (-3, 1.5f), (-1, 1.5f), (3, -0.2f), (-6, -3.5f), (-4.5f, -3.5f), (0, 3.5f), (4, 2.5f), (1.5f, -2.5f), (2.5f, -2));
+        Host.Run(2);
+    }
+
+    [Fact]
+    public void TheTrainBringsTheChildrenAndATreeBloomsOnceAtATime()
+    {
+        Assert.True(ToolManagerBase.Single.getIsCompleteScene());
+        Assert.Equal("idle", Find("L4Boy").GetComponent<Animator>().CurrentState);
+        Assert.Equal("idle", Find("L4Girl").GetComponent<Animator>().CurrentState);
+        Assert.NotNull(Find("train(Clone)"));
+        Assert.Null(Find("L4TrainHead"));
+
+        Pointer.Tap(-5.5f, 1);
+        Host.Run(1);
+        Pointer.Tap(-5.5f, 1);
+        Assert.Equal(1, Host.Printed.Count(l => l == "[sound] four_zhiwu_pengzhang"));
+        Host.Run(1);
+        Assert.NotNull(Find("flower(Clone)"));
+        Host.Run(7);
+        Assert.Null(Find("flower(Clone)"));
+        Pointer.Tap(-5.5f, 1);
+        Assert.Equal(2, Host.Printed.Count(l => l == "[sound] four_zhiwu_pengzhang"));
+    }
+
+    [Fact]
+    public void TheScrollingLayersWrapWithoutAGap()
+    {
+        for (int i = 0; i < 45; i++)
+        {
+            Host.Run(1);
+            foreach (var (name, length, wrap) in new[] { ("moveRoot", 21.36f, 20f), ("mClond", 14.24f, 14.24f) })
+            {
+                float a = Find(name + 1).transform.position.x, b = Find(name + 2).transform.position.x;
+                Assert.Equal(length, Mathf.Abs(a - b), 2);
+                Assert.True(Mathf.Min(a, b) >= -wrap - 0.1f);
+            }
+        }
+    }
+}
