@@ -234,8 +234,10 @@ namespace UnityEngine
             live.Clear();
             live.AddRange(from.Take(size).Where(p => p.lifetime > 0));
         }
+        bool begun;
         internal void Step(float dt)
         {
+            if (!begun) { begun = true; if (playOnAwake) Play(); }
             if (isPlaying && enableEmission && emissionRate > 0)
             {
                 pending += emissionRate * dt;
