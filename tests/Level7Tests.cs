@@ -1,0 +1,50 @@
+// Level 7, the island: the ring and the board become the children; the ship's shots.
+using UnityEngine;
+using Xunit;
+
+public class Level7Tests : Play
+{
+    public Level7Tests()
+    {
+        Load("Level7");
+        Host.Run(1);
+        Pointer.Drag(5.5f, -4, 0, 1);
+        Host.Run(1.2f);
+        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L7Searover").transform.position);
+        PlaceAll((-4, 2), (0, 4), (5.5f, 1), (-1, -4), (2, -2), (4, -1.5f), (-3, -3), (-5.5f, -1.5f), (0, -1));
+        Host.Run(1);
+    }
+
+    [Fact]
+    public void TheRingAndTheBoardBecomeTheChildrenAndTheDolphinJumps()
+    {
+        Assert.True(ToolManagerBase.Single.getIsCompleteScene());
+        Assert.Null(Find("L7SwimRing"));
+        Assert.Null(Find("L7SurfBoard"));
+        Assert.Equal(new Vector3(0, -1, -1), Find("L7Boy").transform.position);
+        Assert.Equal("girl_yy", Find("L7Girl").GetComponent<Animator>().CurrentState);
+
+        Pointer.Tap(2, -2);
+        Host.Run(2);
+        Assert.Equal(2 - 2.56f, Find("dolphin_water").transform.position.x, 3);
+    }
+
+    [Fact]
+    public void TheShipFiresAnEggFirstThenRibbons()
+    {
+        Pointer.Tap(-4, 2);
+        Host.Run(1.2f);
+        Assert.True(Printed("[sound] seven_haidaochuan_jidan"));
+        Assert.Equal(0, SCTouchBaseRoot2D.GGState & 1);
+        Host.Run(2);
+        Assert.Equal(1, SCTouchBaseRoot2D.GGState & 1);
+
+        Host.Printed.Clear();
+        Pointer.Tap(-4, 2);
+        Host.Run(2.5f);
+        Assert.True(Printed("[sound] seven_haidaochuan_yanhua"));
+        Assert.False(Printed("[sound] seven_haidaochuan_jidan"));
+        Pointer.Tap(-4, 2);
+        Assert.Single(Host.Printed.FindAll(l => l == "[sound] seven_haidaochuan_kaipao"));
+    }
+}
