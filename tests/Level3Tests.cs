@@ -6,11 +6,7 @@ public class Level3Tests : Play
 {
     public Level3Tests()
     {
-        Load("Level3");
-        Host.Run(1);
-        Pointer.Drag(5.5f, -4, 0, 3);
-        Host.Run(1.2f);
-        Assert.Equal(new Vector3(5.5f, -4, -2), Find("SuitCase").transform.position);
+        LoadAndMisdrop("Level3", "SuitCase", 0, 3);
         Pointer.Drag(5.5f, -4, 0, -1);
         Host.Run(3);
         PlaceAll((-5, 3), (-2, 2), (2, 2), (5, 3), (-5, 0), (5, 0), (-3, -3.5f), (3, -3.5f));

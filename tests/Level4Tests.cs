@@ -7,11 +7,7 @@ public class Level4Tests : Play
 {
     public Level4Tests()
     {
-        Load("Level4");
-        Host.Run(1);
-        Pointer.Drag(5.5f, -4, 0, 0);
-        Host.Run(1.2f);
-        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L4Tree_apple").transform.position);
+        LoadAndMisdrop("Level4", "L4Tree_apple", 0, 0);
         PlaceAll((-5.5f, 1), (-3, 1.5f), (-1, 1.5f), (3, -0.2f), (-6, -3.5f), (-4.5f, -3.5f), (0, 3.5f), (4, 2.5f), (1.5f, -2.5f), (2.5f, -2));
         Host.Run(2);
     }

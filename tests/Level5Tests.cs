@@ -16,11 +16,7 @@ public class Level5Tests : Play
     [Fact]
     public void PiecesArePlacedTheBoatShowsTheLockAndTheBoatChanges()
     {
-        Load("Level5");
-        Host.Run(1);
-        Pointer.Drag(5.5f, -4, 0, 3);
-        Host.Run(1.2f);
-        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L5BeachChair").transform.position);
+        LoadAndMisdrop("Level5", "L5BeachChair", 0, 3);
         PlaceAll((-5, -2.5f));
         Press(5.5f, -4, true);
         Assert.NotNull(Find("Lock(Clone)"));

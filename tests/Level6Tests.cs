@@ -6,11 +6,7 @@ public class Level6Tests : Play
 {
     public Level6Tests()
     {
-        Load("Level6");
-        Host.Run(1);
-        Pointer.Drag(5.5f, -4, 0, 3);
-        Host.Run(1.2f);
-        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L6Coral").transform.position);
+        LoadAndMisdrop("Level6", "L6Coral", 0, 3);
         PlaceAll((-5.5f, -3), (-2.5f, -3.5f), (0, -2), (2, -3.5f), (4, -3), (6, -3.5f), (-3, 2), (3, 2));
         Host.Run(1.5f);
     }

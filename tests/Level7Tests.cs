@@ -6,11 +6,7 @@ public class Level7Tests : Play
 {
     public Level7Tests()
     {
-        Load("Level7");
-        Host.Run(1);
-        Pointer.Drag(5.5f, -4, 0, 1);
-        Host.Run(1.2f);
-        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L7Searover").transform.position);
+        LoadAndMisdrop("Level7", "L7Searover", 0, 1);
         PlaceAll((-4, 2), (0, 4), (5.5f, 1), (-1, -4), (2, -2), (4, -1.5f), (-3, -3), (-5.5f, -1.5f), (0, -1));
         Host.Run(1);
     }

@@ -6,11 +6,7 @@ public class Level8Tests : Play
 {
     public Level8Tests()
     {
-        Load("Level8");
-        Host.Run(1);
-        Pointer.Drag(5.5f, -4, 0, -4);
-        Host.Run(1.2f);
-        Assert.Equal(new Vector3(5.5f, -4, -2), Find("L8CircularCone1").transform.position);
+        LoadAndMisdrop("Level8", "L8CircularCone1", 0, -4);
         PlaceAll((-1.5f, 1), (1.5f, 1), (-1.5f, -0.5f), (1.5f, -0.5f), (0, -2), (-3, -2), (3, -2), (-5.5f, -3), (-6, 0), (6.3f, 1), (0, 2.5f));
     }
 

@@ -24,6 +24,16 @@ public abstract class Play : System.IDisposable
         Host.Frame();
     }
 
+    /// <summary>Loads a level and drops its first piece off its shadow: it flies back to the corner.</summary>
+    protected static void LoadAndMisdrop(string scene, string first, float x, float y)
+    {
+        Load(scene);
+        Host.Run(1);
+        Pointer.Drag(5.5f, -4, x, y);
+        Host.Run(1.2f);
+        Assert.Equal(new Vector3(5.5f, -4, -2), Find(first).transform.position);
+    }
+
     /// <summary>Drags each piece in turn from the bottom-right corner onto its spot.</summary>
     protected static void PlaceAll(params (float x, float y)[] spots)
     {
