@@ -98,7 +98,7 @@ public static partial class Scenes
         var layers = Obj("L4LayerMove").AddComponent<L4LayerMove>();
         layers.mFuture = new[] { Sprite(Obj("hills", 0, -1, 200), "hills").transform, Sprite(Obj("fence", 0, -3, 100), "fence").transform };
         layers.mCloud = new[] { Sprite(Obj("sky_clouds", 0, 4, 210), "sky_clouds").transform };
-        Obj("L4RandomObject", 6, 3).AddComponent<L4RandomObject>().mx_RandomObject = new[] { Prefab(() =>
+        Obj("L4RandomObject", 6, 4.5f).AddComponent<L4RandomObject>().mx_RandomObject = new[] { Prefab(() =>
         {
             var bird = Box(Sprite(Obj("L4Bird", 0, 0, -1), "bird"), 1, 0.6f).With<L4Bird>();
             Anim(bird, ("bird", 1, null, null), ("bird_1", 1, null, null));

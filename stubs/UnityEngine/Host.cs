@@ -171,7 +171,7 @@ namespace UnityEngine
         }
         internal static void StopCoroutines(GameObject g)
         {
-            foreach (var c in coroutines.Where(c => c.owner.transform.Hierarchy().Any(t => t.gameObject == g) || IsUnder(c.owner.transform, g))) c.done = true;
+            foreach (var c in coroutines.Where(c => IsUnder(c.owner.transform, g))) c.done = true;
         }
         static bool IsUnder(Transform t, GameObject g)
         {
