@@ -23,6 +23,13 @@ public class Level7Tests : Play
         Pointer.Tap(2, -2);
         Host.Run(2);
         Assert.Equal(2 - 2.56f, Find("dolphin_water").transform.position.x, 3);
+
+        var girl = Find("L7Girl").transform.position;
+        Pointer.Tap(girl.x, girl.y);
+        Host.Run(1);
+        Assert.Equal("girl_haitun", Find("L7Girl").GetComponent<Animator>().CurrentState);
+        Host.Run(5);
+        Assert.Equal("girl_yy", Find("L7Girl").GetComponent<Animator>().CurrentState);
     }
 
     [Fact]
