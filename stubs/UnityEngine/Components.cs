@@ -12,14 +12,11 @@ namespace UnityEngine
         /// <summary>Host side: a named blank placeholder.</summary>
         public static Sprite Blank(string name) => new Sprite { name = name };
     }
-    public class Shader : Object { }
     public class Material : Object
     {
         public Color color = Color.white;
-        public Material() { }
-        public Material(Shader shader) { }
     }
-    public enum TextureFormat { RGB24, ARGB32 }
+    public enum TextureFormat { RGB24 }
     public class Texture2D : Object
     {
         readonly Color[] pixels;
@@ -94,18 +91,14 @@ namespace UnityEngine
                 .Where(c => !c.destroyed && c.enabled && c.OverlapPoint(point))
                 .OrderBy(c => c.transform.position.z).FirstOrDefault();
     }
-    public enum ForceMode2D { Force, Impulse }
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
         public float gravityScale = 1, mass = 1;
-        public bool isKinematic;
         Vector2 force;
-        public void AddForce(Vector2 f, ForceMode2D mode = ForceMode2D.Force) =>
-            force += mode == ForceMode2D.Impulse ? f / Time.fixedDeltaTime : f;
+        public void AddForce(Vector2 f) => force += f;
         internal void Step(float dt)
         {
-            if (isKinematic) { force = Vector2.zero; return; }
             velocity += (Physics2D.gravity * gravityScale + force / mass) * dt;
             force = Vector2.zero;
             transform.position += (Vector3)(velocity * dt);
@@ -211,7 +204,6 @@ namespace UnityEngine
         public int particleCount => live.Count;
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void Clear() => live.Clear();
         public void Emit(int count)
         {
             for (int i = 0; i < count; i++)

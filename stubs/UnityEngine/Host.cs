@@ -234,7 +234,7 @@ namespace UnityEngine
         static bool template(GameObject g) => g.template;
         static Transform CopyTree(Transform src, Transform parent, Dictionary<object, object> map)
         {
-            var g = new GameObject(src.name) { tag = src.gameObject.tag, layer = src.gameObject.layer, active = src.gameObject.active };
+            var g = new GameObject(src.name) { tag = src.gameObject.tag, active = src.gameObject.active };
             map[src.gameObject] = g;
             map[src] = g.transform;
             if (parent != null) { g.transform.parent = parent; }
@@ -312,7 +312,6 @@ namespace UnityEngine
                 foreach (var inv in m.invokes.Where(i => i.at <= time).ToList())
                 {
                     m.invokes.Remove(inv);
-                    if (inv.repeat >= 0) m.invokes.Add((inv.name, inv.at + Math.Max(inv.repeat, 1e-3f), inv.repeat));
                     if (!m.destroyed && m.gameObject.activeInHierarchy) Send(m.gameObject, inv.name, null, SendMessageOptions.DontRequireReceiver);
                 }
             }
@@ -439,7 +438,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize = 5;
-        public bool orthographic = true;
         public float aspect => (float)Host.ScreenWidth / Host.ScreenHeight;
         public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
         /// <summary>Screen pixels to world; screen z 0 lies on the camera's plane.</summary>

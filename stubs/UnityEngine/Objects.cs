@@ -41,7 +41,6 @@ namespace UnityEngine
         }
         public static Object Instantiate(Object o) => Host.Instantiate(o, null, null);
         public static Object Instantiate(Object o, Vector3 position, Quaternion rotation) => Host.Instantiate(o, position, rotation);
-        public static T Instantiate<T>(T o) where T : Object => (T)Host.Instantiate(o, null, null);
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
         public static T[] FindObjectsOfType<T>() where T : Object => (T[])FindObjectsOfType(typeof(T));
         /// <summary>Active objects only; the array's element type is the one asked for.</summary>
@@ -61,7 +60,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool keep, template, active = true;
         public string tag = "Untagged";
-        public int layer;
         public Transform transform { get; }
 
         public GameObject() : this("New Game Object") { }
@@ -105,8 +103,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
             transform.Hierarchy().Where(tr => includeInactive || tr.gameObject.activeInHierarchy || template)
                 .SelectMany(tr => tr.gameObject.components).Where(c => !c.destroyed).OfType<T>().ToArray();
-
-        public bool CompareTag(string t) => tag == t;
 
         public void SendMessage(string method, object arg = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
             Host.Send(this, method, arg, options);
@@ -157,7 +153,6 @@ namespace UnityEngine
         public override string name { get => gameObject.name; set => gameObject.name = value; }
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type t) => gameObject.GetComponent(t);
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
@@ -197,7 +192,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
-        internal readonly List<(string name, float at, float repeat)> invokes = new List<(string, float, float)>();
+        internal readonly List<(string name, float at)> invokes = new List<(string, float)>();
 
         public static void print(object message) => Debug.Log(message);
 
@@ -215,14 +210,8 @@ namespace UnityEngine
         {
             foreach (var c in Host.coroutines.Where(c => c.owner == this && c.name == method)) c.done = true;
         }
-        public void StopAllCoroutines()
-        {
-            foreach (var c in Host.coroutines.Where(c => c.owner == this)) c.done = true;
-        }
-        public void Invoke(string method, float time) => invokes.Add((method, Time.time + time, -1));
-        public void InvokeRepeating(string method, float time, float rate) => invokes.Add((method, Time.time + time, rate));
+        public void Invoke(string method, float time) => invokes.Add((method, Time.time + time));
         public bool IsInvoking(string method) => invokes.Any(i => i.name == method);
-        public bool IsInvoking() => invokes.Count > 0;
         public void CancelInvoke(string method) => invokes.RemoveAll(i => i.name == method);
         public void CancelInvoke() => invokes.Clear();
     }
@@ -287,7 +276,6 @@ namespace UnityEngine
         }
         public void Rotate(Vector3 euler) => localRotation = localRotation * Quaternion.Euler(euler);
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-        public void Translate(Vector3 v) => position += rotation * v;
         public void LookAt(Transform target) => LookAt(target.position);
         public void LookAt(Vector3 target) => rotation = Quaternion.LookRotation(target - position, Vector3.up);
 
