@@ -7,8 +7,8 @@ using Xunit;
 
 public abstract class Play : System.IDisposable
 {
-    /// <summary>A script's exception fails the test that ran it.</summary>
-    public void Dispose() => Assert.DoesNotContain(Host.Printed, l => l.StartsWith("EXCEPTION"));
+    /// <summary>A script's exception, or an error the engine logs, fails the test that ran it.</summary>
+    public void Dispose() => Assert.DoesNotContain(Host.Printed, l => l.StartsWith("EXCEPTION") || l.StartsWith("ERROR"));
 
     protected Play()
     {
