@@ -228,10 +228,9 @@ namespace UnityEngine
             copy.transform.localPosition = position ?? src.transform.position;
             copy.transform.localRotation = rotation ?? src.transform.rotation;
             copy.transform.localScale = src.transform.lossyScale;
-            if (!template(copy) && copy.activeInHierarchy && !loading) Wake(copy);
+            if (!copy.template && copy.activeInHierarchy && !loading) Wake(copy);
             return original is GameObject ? copy : (Object)map[original];
         }
-        static bool template(GameObject g) => g.template;
         static Transform CopyTree(Transform src, Transform parent, Dictionary<object, object> map)
         {
             var g = new GameObject(src.name) { tag = src.gameObject.tag, active = src.gameObject.active };
