@@ -109,13 +109,15 @@ namespace UnityEngine
                     .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args);
             return methods[(t, name, args)] = m;
         }
-        static object Call(Component c, string name)
+        static void Call(MonoBehaviour c, string name)
         {
             MethodInfo m = FindMethod(c.GetType(), name, 0);
-            if (m == null) return null;
-            object r = Run(() => m.Invoke(c, null));
-            if (r is IEnumerator e && c is MonoBehaviour mb) StartCoroutine(mb, e, name);
-            return r;
+            if (m != null) Invoke(c, m, null, name);
+        }
+        /// <summary>Calls the method; one that returns an IEnumerator runs on as a coroutine.</summary>
+        static void Invoke(MonoBehaviour c, MethodInfo m, object[] args, string name)
+        {
+            if (Run(() => m.Invoke(c, args)) is IEnumerator e) StartCoroutine(c, e, name);
         }
         /// <summary>As Unity: a script's exception is logged and the frame goes on.</summary>
         static object Run(Func<object> f)
@@ -145,8 +147,7 @@ namespace UnityEngine
                         && (m = FindMethod(c.GetType(), method, 1)) != null) args = new object[] { null };
                     if (m == null) continue;
                     any = true;
-                    object r = Run(() => m.Invoke(c, args));
-                    if (r is IEnumerator e) StartCoroutine((MonoBehaviour)c, e, method);
+                    Invoke((MonoBehaviour)c, m, args, method);
                 }
             if (!any && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + method + " has no receiver! (" + g.name + ")");
