@@ -16,7 +16,7 @@ public static partial class Scenes
     {
         MainCamera();
         var boy = Box(Sprite(Obj("Boy", 0, -0.5f, 1), "boy"), 2, 3);
-        var ba = Anim(boy, ("Sleep", 1, null, null), ("Idle", 1, null, null));
+        var ba = Anim(boy, ("Sleep", 1, null, null), ("Idle", 1, null, null), ("Sleepy", 1.5f, "Idle", new[] { (0.5f, "AniSound_Kun") }));
         Triggers(ba, "Idle", 1.5f, "Shake", "Dahaha", "MakeFace", "ShowTeeth", "TouchHallow", "TouchJump", "Sleepy");
         ba.AddState("Twist", 2, "Idle", (2f, "NoTouching"));
         ba.AddState("Sing", 2, "Idle", (2f, "NoTouching"));
@@ -71,7 +71,7 @@ public static partial class Scenes
 
         var alarm = Prop<Alarm>("Alarm", 3, -2, 1, 1);
         Obj("Mode", 3, -2, 0, alarm);
-        alarm.GetComponent<Animator>().AddState("Play", 2, "Idle", (0.1f, "AniSound_Jump"), (1f, "ActiveAnim"));
+        alarm.GetComponent<Animator>().AddState("Play", 2, "Idle", (0.1f, "AniSound_Jump"), (1f, "ActiveAnim"), (2f, "Stop"));
         alarm.GetComponent<Animator>().AddTrigger("Play", "Play");
 
         var note = Prefab(() => Box(Sprite(Obj("Node"), "note"), 0.6f, 0.6f).With<Node>());

@@ -88,15 +88,16 @@ public static partial class Scenes
             fx.AddComponent<ParticleSystem>().Play();
             return t;
         });
-        lt.boyObject = Child<L4Boy, L4BoyAnimation>("L4Boy", -9, -1.2f, "L4_boy5", "L4_boy7", "L4_boy8", "AnimBoySweet");
-        lt.girlObject = Child<L4Girl, L4GirlAnimation>("L4Girl", -9, -3, "L4_girl5", "L4_girl6", "L4_girl7", "AnimGirlSweet");
+        lt.boyObject = Child<L4Boy, L4BoyAnimation>("L4Boy", -9, -1.2f, ("L4_boy5", "Ani_ClickBengDa"), ("L4_boy7", "Ani_CiSmile"), ("L4_boy8", "Ani_BengDaSmile"), "AnimBoySweet");
+        lt.girlObject = Child<L4Girl, L4GirlAnimation>("L4Girl", -9, -3, ("L4_girl5", "Ani_TouSmile"), ("L4_girl6", "Ani_EESmile"), ("L4_girl7", "Ani_TouSmile"), "AnimGirlSweet");
 
         Obj("L4CloundManager").AddComponent<L4CloundManager>().mx_Clouds = new[] { cloudPrefab };
         var rain = Obj("L4Rainning", 0, 0, 195);
         rain.AddComponent<ParticleSystem>().emissionRate = 30;
         rain.AddComponent<L4Rainning>();
         var layers = Obj("L4LayerMove").AddComponent<L4LayerMove>();
-        layers.mFuture = new[] { Sprite(Obj("hills", 0, -1, 200), "hills").transform, Sprite(Obj("fence", 0, -3, 100), "fence").transform };
+        layers.mFuture = new[] { Sprite(Obj("hills", 0, -1, 200), "hills").transform, Sprite(Obj("fence", 0, -3, 100), "fence").transform,
+            apple.transform, orange.transform, bear.transform, shrub.transform, flowers[0].transform, flowers[1].transform };
         layers.mCloud = new[] { Sprite(Obj("sky_clouds", 0, 4, 210), "sky_clouds").transform };
         Obj("L4RandomObject", 6, 4.5f).AddComponent<L4RandomObject>().mx_RandomObject = new[] { Prefab(() =>
         {
@@ -114,13 +115,13 @@ public static partial class Scenes
         tools.mg_SweetDownPos = Obj("SweetDownPos", 0, 5).transform;
     }
 
-    /// <summary>A child of level 4: run and idle acts, the sweet event on the run.</summary>
-    static GameObject Child<T, TAnim>(string name, float x, float y, string act1, string act2, string act3, string sweet)
+    /// <summary>A child of level 4: run and idle acts (clip, event), the sweet event on the run.</summary>
+    static GameObject Child<T, TAnim>(string name, float x, float y, (string clip, string e) act1, (string clip, string e) act2, (string clip, string e) act3, string sweet)
         where T : L4TwoBabyActive where TAnim : BoyAndGirlAnimation
     {
         var g = Box(Sprite(Obj(name, x, y), name), 1, 2);
         var a = Anim(g, ("hidden", 1, null, null), ("idle", 1, null, null), ("run", 2, "idle", new[] { (0.5f, sweet) }),
-            (act1, 2, "idle", null), (act2, 2, "idle", null), (act3, 2, "idle", null));
+            (act1.clip, 2, "idle", new[] { (1f, act1.e) }), (act2.clip, 2, "idle", new[] { (1f, act2.e) }), (act3.clip, 2, "idle", new[] { (1f, act3.e) }));
         a.enabled = false;
         g.AddComponent<TAnim>();
         g.AddComponent<T>();

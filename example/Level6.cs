@@ -3,13 +3,15 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    static GameObject L6Child<T, TAnim>(string name, string sound, params string[] states) where T : L6ChildRen where TAnim : Component
+    /// <summary>A child of level 6: rest, dive (5.3 s, as long as the dive lasts), surface (2.6 s), then the rest of the run.</summary>
+    static GameObject L6Child<T, TAnim>(string name, (float, string)[] dive, string surface, params string[] states) where T : L6ChildRen where TAnim : Component
     {
         var g = Box(Sprite(Obj(name, 0, -10), name), 1, 2);
         var a = g.AddComponent<Animator>();
         a.AddState(states[0], 1, null);
-        a.AddState(states[1], 1.3f, null, (0.2f, sound));
-        for (int i = 2; i < states.Length; i++) a.AddState(states[i], 1, null);
+        a.AddState(states[1], 5.5f, null, dive);
+        a.AddState(states[2], 3, null, (0.2f, surface));
+        for (int i = 3; i < states.Length; i++) a.AddState(states[i], 1, null);
         g.AddComponent<TAnim>();
         g.AddComponent<T>();
         return g;
@@ -79,8 +81,8 @@ public static partial class Scenes
 
         var fish = Piece<L6TropicalFish>("L6TropicalFish", 3, 2, 1, 1);
         var tf = fish.GetComponent<L6TropicalFish>();
-        tf.mBoyObject = L6Child<L6Boy, L6Boy_Anim>("L6Boy", "AniSound_Bighuxi", "L6_daiji", "L6_huxi2", "L6_zuokan", "L6_boy@lian_tored", "L6_bieqi2", "L6_youyong", "L6_huxi", "L6_boy@lian_redto").GetComponent<L6Boy>();
-        tf.mGirlObject = L6Child<L6Girl, L6Girl_Anim>("L6Girl", "AniSound_Shangfu", "L6_girl02", "L6_girlhuxi1", "L6_zuokan", "L6_girl@lian_tored", "L6_girl03", "L6_girl01", "L6_girl04", "L6_girl@lian_redto").GetComponent<L6Girl>();
+        tf.mBoyObject = L6Child<L6Boy, L6Boy_Anim>("L6Boy", new[] { (0.2f, "AniSound_Bighuxi") }, "AniSound_Up", "L6_daiji", "L6_huxi2", "L6_zuokan", "L6_boy@lian_tored", "L6_bieqi2", "L6_youyong", "L6_huxi", "L6_boy@lian_redto").GetComponent<L6Boy>();
+        tf.mGirlObject = L6Child<L6Girl, L6Girl_Anim>("L6Girl", new (float, string)[0], "AniSound_Shangfu", "L6_girl02", "L6_girlhuxi1", "L6_zuokan", "L6_girl@lian_tored", "L6_girl03", "L6_girl01", "L6_girl04", "L6_girl@lian_redto").GetComponent<L6Girl>();
         tf.m_fishs = Blanks("small_fish", 3);
 
         Particles("L6Jinbi", -2.5f, -1).gameObject.AddComponent<L6Jinbi>();

@@ -9,10 +9,10 @@ public static partial class Scenes
         var shapes = new System.Collections.Generic.Dictionary<string, GameObject>();
         foreach (var (n, y) in new[] { ("shape_top", 1f), ("shape_mid", 0f), ("shape_base", -1f) })
             shapes[n] = Sprite(Obj(n, x, y, -1, tower), name + "_" + n);
-        var bear = shapes["shape_top"].AddComponent<L8TownerBearWeight>();
-        bear.m_Weight = new[] { Sprite(Obj("weight", x + 0.8f, 1.8f, -1.1f, tower), "weight").transform };
-        bear.m_DistanceS = 3;
-        bear.m_DistanceD = 1.5f;
+        var bear = shapes["shape_base"].AddComponent<L8TownerBearWeight>();
+        bear.m_Weight = new[] { shapes["shape_mid"].transform, shapes["shape_top"].transform };
+        bear.m_DistanceS = 2;
+        bear.m_DistanceD = 1;
         for (int i = 0; i < popheads.Length; i++)
         {
             var pop = Obj("pophead" + i, x, -i, 0, tower).AddComponent<L8TownerPophead>();

@@ -1,4 +1,5 @@
-// Level 1, the bedroom: props placed one at a time, the alarm wakes everyone.
+// Level 1, the bedroom: props placed one at a time, the alarm wakes everyone and, as it stops,
+// makes the boy sleepy, then idle at each later ring.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -32,7 +33,9 @@ public class Level1Tests : Play
         Host.Run(2);
         Assert.Null(Find("Quilt"));
         Assert.Null(Find("Pillow"));
-        Assert.Equal("Idle", Find("Boy").GetComponent<Animator>().CurrentState);
+        Assert.Equal("Sleepy", Find("Boy").GetComponent<Animator>().CurrentState);
+        Host.Run(0.6f);
+        Assert.True(Printed("[sound] one_xiaohai_kun"));
 
         ToolManagerBase.Single.MSGToAppeatNextTool();
         Host.Run(1);
@@ -41,5 +44,11 @@ public class Level1Tests : Play
         Pointer.Tap(4.5f, 3.5f);
         Assert.True(Printed("[sound] one_taiyang_haqian"));
         Assert.Equal("Dahaha", Find("Boy").GetComponent<Animator>().CurrentState);
+
+        Pointer.Tap(3, -2);
+        Host.Run(1.5f);
+        Assert.Equal("MakeFace", Find("Boy").GetComponent<Animator>().CurrentState);
+        Host.Run(0.6f);
+        Assert.Equal("ShowTeeth", Find("Boy").GetComponent<Animator>().CurrentState);
     }
 }

@@ -1,4 +1,5 @@
-// Level 4, the countryside train: the train brings the children, the landscape scrolls.
+// Level 4, the countryside train: the train brings the children, the landscape and the placed
+// ground pieces scroll.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -21,17 +22,23 @@ public class Level4Tests : Play
         Assert.NotNull(Find("train(Clone)"));
         Assert.Null(Find("L4TrainHead"));
 
-        Pointer.Tap(-5.5f, 1);
+        TapAt("L4Tree_apple");
         Host.Run(1);
-        Pointer.Tap(-5.5f, 1);
+        TapAt("L4Tree_apple");
         Assert.Equal(1, Host.Printed.Count(l => l == "[sound] four_zhiwu_pengzhang"));
         Host.Run(1);
         Assert.NotNull(Find("flower(Clone)"));
         Host.Run(7);
         Assert.Null(Find("flower(Clone)"));
-        Pointer.Tap(-5.5f, 1);
-        Assert.Equal(2, Host.Printed.Count(l => l == "[sound] four_zhiwu_pengzhang"));
+        TapAt("L4Tree_apple");
+        TapAt("L4Tree_apple(Clone)");
+        Assert.Equal(3, Host.Printed.Count(l => l == "[sound] four_zhiwu_pengzhang"));
+
+        Host.Run(4);
+        Assert.True(Printed("[sound] four_xiaonvhai_dianjixiao") || Printed("[sound] four_xiaonvhai_paoshaxiao"));
     }
+
+    static void TapAt(string name) => Pointer.Tap(Find(name).transform.position.x, Find(name).transform.position.y);
 
     [Fact]
     public void TheScrollingLayersWrapWithoutAGap()
@@ -46,5 +53,6 @@ public class Level4Tests : Play
                 Assert.True(Mathf.Min(a, b) >= -wrap - 0.1f);
             }
         }
+        Assert.Equal(Find("hills").transform.position.x - 5.5f, Find("L4Tree_apple").transform.position.x, 2);
     }
 }

@@ -1,4 +1,5 @@
-// Level 6, under the sea: the children come, the smoke map holds all other touch.
+// Level 6, under the sea: the children come and dive, the smoke map holds all other touch.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,16 @@ public class Level6Tests : Play
 
         Pointer.Tap(2, -3.5f);
         Assert.Equal("Shell_2", Find("L6SeaShell").GetComponent<Animator>().CurrentState);
+
+        Pointer.Tap(4.2f, 2.7f);
+        Pointer.Tap(2.5f, 2.7f);
+        Host.Run(5);
+        Assert.True(Printed("[sound] six_xiaonanhai_shenhuxi") && Printed("[sound] six_xiaonvhai_shenhuxi"));
+        Assert.DoesNotContain(Host.Printed, l => l.EndsWith("_shangfu"));
+        Host.Run(13);
+        foreach (string child in new[] { "six_xiaonanhai_", "six_xiaonvhai_" })
+            foreach (string sound in new[] { "shenhuxi", "shangfu", "chuanqi" })
+                Assert.Equal(1, Host.Printed.Count(l => l == "[sound] " + child + sound));
     }
 
     [Fact]

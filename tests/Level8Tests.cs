@@ -1,4 +1,4 @@
-// Level 8, the sand castle: hide-and-seek in the towers.
+// Level 8, the sand castle: hide-and-seek in the towers, whose parts stand again each round.
 using UnityEngine;
 using Xunit;
 
@@ -24,14 +24,20 @@ public class Level8Tests : Play
         Pointer.Tap(2, -2.5f);
         Host.Run(4);
         Assert.Equal("pophead0", Find("L8_boy").transform.parent.name);
-        Pointer.Tap(0, 1);
+        Pointer.Tap(0, -1);
+        Host.Run(0.6f);
+        Assert.Equal(new[] { -1f, 0f }, new[] { Part("shape_mid").y, Part("shape_top").y });
         Pointer.Tap(0, 0);
+        Pointer.Tap(0, -1);
         Assert.True(Printed("孩子出现了!"));
         Assert.Equal("L8_boy_03", Find("L8_boy").GetComponent<Animator>().CurrentState);
         Host.Run(7);
         Assert.Null(Find("L8_boy").transform.parent);
         Assert.Equal("L8_boy_01", Find("L8_boy").GetComponent<Animator>().CurrentState);
+        Assert.Equal(new[] { -1f, 0f, 1f }, new[] { Part("shape_base").y, Part("shape_mid").y, Part("shape_top").y });
     }
+
+    static Vector3 Part(string name) => Find("Towner1").transform.Find(name).position;
 
     [Fact]
     public void TowersAreShownInTurn()
