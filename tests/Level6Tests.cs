@@ -25,6 +25,9 @@ public class Level6Tests : Play
         Pointer.Tap(2, -3.5f);
         Assert.Equal("Shell_2", Find("L6SeaShell").GetComponent<Animator>().CurrentState);
 
+        foreach (var g in Host.Objects)  // clears the water: a fish or a bubble in front takes a tap
+            if (g.name.StartsWith("small_fish") || g.name == "bubbles") Object.Destroy(g);
+        Host.Frame();
         Pointer.Tap(4.2f, 2.7f);
         Pointer.Tap(2.5f, 2.7f);
         Host.Run(5);

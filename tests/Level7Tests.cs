@@ -1,4 +1,5 @@
-// Level 7, the island: the ring and the board become the children; the ship's shots.
+// Level 7, the island: the ring and the board become the children, the girl is heard only in view;
+// the ship's shots.
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,21 @@ public class Level7Tests : Play
         Assert.Equal("girl_haitun", Find("L7Girl").GetComponent<Animator>().CurrentState);
         Host.Run(5);
         Assert.Equal("girl_yy", Find("L7Girl").GetComponent<Animator>().CurrentState);
+    }
+
+    [Fact]
+    public void TheGirlSwimsSilentlyWhileOutOfView()
+    {
+        int heard = 0, framesOut = 0;
+        for (int i = 0; i < 25 * 60; i++)
+        {
+            int before = Host.Printed.Count;
+            Host.Frame();
+            bool inView = Mathf.Abs(Find("L7Girl").transform.position.x) <= 7.5f + 0.05f;
+            if (!inView) framesOut++;
+            if (Host.Printed.IndexOf("[sound] seven_xiaonvhai_daijiyouyong", before) >= 0) { Assert.True(inView); heard++; }
+        }
+        Assert.True(framesOut > 2 * 60 && heard > 3);
     }
 
     [Fact]

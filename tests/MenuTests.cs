@@ -1,4 +1,4 @@
-// The menus: Home, Select, a level's fade and load, the quit panel, and the rules under them.
+// The menus: Home, Select, a level's fade and load, the quit panel, Escape, and the rules under them.
 using UnityEngine;
 using Xunit;
 
@@ -50,6 +50,21 @@ public class MenuTests : Play
 
         Pointer.Tap(-6, 4);
         Pointer.Tap(-1.5f, -1);
+        Assert.True(Host.QuitRequested);
+    }
+
+    [Fact]
+    public void EscapeAtHomeQuitsOnAndroidOnly()
+    {
+        Load("Home");
+        Input.PressKey(KeyCode.Escape);
+        Host.Frame();
+        Assert.False(Host.QuitRequested);
+
+        Application.SetPlatformForTest(RuntimePlatform.Android);
+        Load("Home");
+        Input.PressKey(KeyCode.Escape);
+        Host.Frame();
         Assert.True(Host.QuitRequested);
     }
 

@@ -59,6 +59,7 @@ namespace UnityEngine
             foreach (var g in Live().Where(g => g.transform.parent == null).ToList()) Kill(g);
             objects.Clear(); coroutines.Clear(); doomed.Clear(); Printed.Clear();
             pendingLevel = null; time = deltaTime = fixedTime = 0; QuitRequested = false; LoadedScene = "";
+            Application.platform = RuntimePlatform.LinuxPlayer;
             Input.Reset();
         }
 
@@ -322,8 +323,22 @@ namespace UnityEngine
             foreach (var p in Components<ParticleSystem>()) p.Step(dt);
             foreach (var s in Components<AudioSource>()) s.Step(dt);
             foreach (var m in Behaviours().ToList()) if (Alive(m) && m.started) Call(m, "LateUpdate");
+            SendVisibility(Camera.main);
             foreach (var d in doomed.Where(d => d.at <= time + 1e-6f).ToList()) { doomed.Remove(d); Kill(d.obj); }
             if (pendingLevel != null) { string l = pendingLevel; pendingLevel = null; LoadScene(l); }
+        }
+        /// <summary>As Unity renders: OnBecameVisible / OnBecameInvisible to an object whose renderer
+        /// enters or leaves the camera's view.</summary>
+        static void SendVisibility(Camera cam)
+        {
+            if (cam == null) return;
+            foreach (var r in Live().SelectMany(g => g.components).OfType<Renderer>().ToList())
+            {
+                bool seen = !r.destroyed && r.enabled && r.gameObject.activeInHierarchy && cam.Sees(r.bounds);
+                if (seen == r.isVisible) continue;
+                r.isVisible = seen;
+                Send(r.gameObject, seen ? "OnBecameVisible" : "OnBecameInvisible", null, SendMessageOptions.DontRequireReceiver);
+            }
         }
         static bool Alive(MonoBehaviour m) => !m.destroyed && m.enabled && m.gameObject.activeInHierarchy;
         static IEnumerable<MonoBehaviour> Behaviours() => Live().SelectMany(g => g.components).OfType<MonoBehaviour>();
@@ -399,7 +414,10 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
+        /// <summary>The desktop player that the example is.</summary>
+        public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.LinuxPlayer;
+        /// <summary>Test use only: run as on another platform until the host is reset.</summary>
+        public static void SetPlatformForTest(RuntimePlatform p) => platform = p;
         public static string loadedLevelName => Host.LoadedScene;
         public static void LoadLevel(string name) => Host.RequestLoad(name);
         public static void Quit()
@@ -447,6 +465,9 @@ namespace UnityEngine
             Vector3 c = transform.position;
             return new Vector3(c.x - w + s.x / Host.ScreenWidth * 2 * w, c.y - h + s.y / Host.ScreenHeight * 2 * h, c.z + s.z);
         }
+        internal bool Sees(Bounds b) =>
+            Mathf.Abs(b.center.x - transform.position.x) <= orthographicSize * aspect + b.size.x / 2
+            && Mathf.Abs(b.center.y - transform.position.y) <= orthographicSize + b.size.y / 2;
     }
 
     public static class Gizmos
