@@ -3,7 +3,8 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    /// <summary>A child of level 6: rest, dive (5.3 s, as long as the dive lasts), surface (2.6 s), then the rest of the run.</summary>
+    /// <summary>A child of level 6: rest, dive and surface clips that outlast the 5.3 s and 2.6 s the scripts
+    /// hold them (so each event plays once a dive), then the rest of the run.</summary>
     static GameObject L6Child<T, TAnim>(string name, (float, string)[] dive, string surface, params string[] states) where T : L6ChildRen where TAnim : Component
     {
         var g = Box(Sprite(Obj(name, 0, -10), name), 1, 2);

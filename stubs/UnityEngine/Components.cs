@@ -43,9 +43,9 @@ namespace UnityEngine
         public bool enabled = true;
         public Material material = new Material();
         /// <summary>Whether the main camera saw it at the last frame's end.</summary>
-        public bool isVisible { get; internal set; }
+        internal bool isVisible;
         /// <summary>A blank placeholder has no size: the bounds are its position.</summary>
-        public Bounds bounds => new Bounds(transform.position, Vector3.zero);
+        internal Bounds bounds => new Bounds(transform.position, Vector3.zero);
     }
     public class SpriteRenderer : Renderer
     {
