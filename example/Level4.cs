@@ -88,8 +88,8 @@ public static partial class Scenes
             fx.AddComponent<ParticleSystem>().Play();
             return t;
         });
-        lt.boyObject = Child<L4Boy, L4BoyAnimation>("L4Boy", -9, -1.2f, ("L4_boy5", "Ani_ClickBengDa"), ("L4_boy7", "Ani_CiSmile"), ("L4_boy8", "Ani_BengDaSmile"), "AnimBoySweet");
-        lt.girlObject = Child<L4Girl, L4GirlAnimation>("L4Girl", -9, -3, ("L4_girl5", "Ani_TouSmile"), ("L4_girl6", "Ani_EESmile"), ("L4_girl7", "Ani_TouSmile"), "AnimGirlSweet");
+        lt.boyObject = Child<L4Boy, L4BoyAnimation>("L4Boy", -9, -1.2f, "AnimBoySweet", ("L4_boy5", "Ani_ClickBengDa"), ("L4_boy7", "Ani_CiSmile"), ("L4_boy8", "Ani_BengDaSmile"));
+        lt.girlObject = Child<L4Girl, L4GirlAnimation>("L4Girl", -9, -3, "AnimGirlSweet", ("L4_girl5", "Ani_TouSmile"), ("L4_girl6", "Ani_EESmile"), ("L4_girl7", "Ani_TouSmile"));
 
         Obj("L4CloundManager").AddComponent<L4CloundManager>().mx_Clouds = new[] { cloudPrefab };
         var rain = Obj("L4Rainning", 0, 0, 195);
@@ -115,13 +115,13 @@ public static partial class Scenes
         tools.mg_SweetDownPos = Obj("SweetDownPos", 0, 5).transform;
     }
 
-    /// <summary>A child of level 4: run and idle acts (clip, event), the sweet event on the run.</summary>
-    static GameObject Child<T, TAnim>(string name, float x, float y, (string clip, string e) act1, (string clip, string e) act2, (string clip, string e) act3, string sweet)
+    /// <summary>A child of level 4: the sweet event on the run, then the idle acts (clip, event).</summary>
+    static GameObject Child<T, TAnim>(string name, float x, float y, string sweet, params (string clip, string e)[] acts)
         where T : L4TwoBabyActive where TAnim : BoyAndGirlAnimation
     {
         var g = Box(Sprite(Obj(name, x, y), name), 1, 2);
-        var a = Anim(g, ("hidden", 1, null, null), ("idle", 1, null, null), ("run", 2, "idle", new[] { (0.5f, sweet) }),
-            (act1.clip, 2, "idle", new[] { (1f, act1.e) }), (act2.clip, 2, "idle", new[] { (1f, act2.e) }), (act3.clip, 2, "idle", new[] { (1f, act3.e) }));
+        var a = Anim(g, ("hidden", 1, null, null), ("idle", 1, null, null), ("run", 2, "idle", new[] { (0.5f, sweet) }));
+        foreach (var act in acts) a.AddState(act.clip, 2, "idle", (1f, act.e));
         a.enabled = false;
         g.AddComponent<TAnim>();
         g.AddComponent<T>();
