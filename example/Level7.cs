@@ -44,12 +44,12 @@ public static partial class Scenes
         var star = Piece<L7Starfish>("L7Starfish", -3, -3, 1, 1);
         Anim(star, ("Starfish_1", 1, null, null), ("Starfish_2", 1, "Starfish_1", null)).enabled = false;
 
-        var girl = Box(Sprite(Obj("L7Girl", -9.5f, -2.5f, -1), "girl_swimming"), 1, 1.5f);
+        var girl = Box(Sprite(Obj("L7Girl", -8.5f, -2.5f, -1), "girl_swimming"), 1, 1.5f);
         var lg = girl.AddComponent<L7Girl>();
         lg.mx_GirlAnim = Anim(girl, ("girl_yy", 2, null, new[] { (1f, "AniSound_Swimming") }), ("girl_haitun", 2, null, null));
         girl.AddComponent<L7Girl_Anim>();
-        lg.mx_Flash = Sprite(Obj("flash", -9.5f, -2.5f, -1.1f, girl), "flash").Inactive();
-        lg.m_Flypath = new[] { Obj("fly0", -3, 3).transform, Obj("fly1", 0, 4).transform, Obj("fly2", 3, 3).transform };
+        lg.mx_Flash = Sprite(Obj("flash", -8.5f, -2.5f, -1.1f, girl), "flash").Inactive();
+        lg.m_Flypath = new[] { Obj("fly0", -3, 3, -1).transform, Obj("fly1", 0, 4, -1).transform, Obj("fly2", 3, 3, -1).transform };
         var ring = Piece<L7SwimRing>("L7SwimRing", -5.5f, -1.5f, 1, 1);
         ring.GetComponent<L7SwimRing>().mx_L7Girl = lg;
 

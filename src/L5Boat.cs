@@ -62,10 +62,11 @@ public class L5Boat : L5TouchBase
 		// boat changes.
 		g.transform.parent = mBoatBody.transform;
 
-		// Each call appends the whole set of vision objects again.
+		// Each vision object goes into the pool once, however many items arrive.
 		for(int i = 0;i<mVisionObject.Length;i++)
 		{
-			showGameObject.Add(mVisionObject[i]);
+			if(!showGameObject.Contains(mVisionObject[i]))
+				showGameObject.Add(mVisionObject[i]);
 		}
 	}
 

@@ -30,11 +30,9 @@ public class L7Cloud : L7TouchBase {
 
     void PlayCloudColor(float r)
     {
-        // Stopping by name only affects coroutines started by name, while this one is started from
-        // an IEnumerator.
+        // Started by name, so that stopping by name ends a fade that is still running.
         StopCoroutine("_wait_to_changedColor");
-        IEnumerator se = _wait_to_changedColor(r);
-        StartCoroutine(se);
+        StartCoroutine("_wait_to_changedColor", r);
     }
 
     IEnumerator _wait_to_changedColor(float A)

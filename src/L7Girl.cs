@@ -28,9 +28,9 @@ public class L7Girl : SCTouchBaseDelegate {
         // Speed 0 holds the animator on its first frame until the piece is completed.
         getAnimator().speed = 0;
 
-        // The target starts at her own position, so she does not move until an edge check first
-        // sets a target.
+        // The target starts at the edge that she faces, on her own swimming line.
         m_Destination = transform.position;
+        m_Destination.x = JudgeDirection() ? -9.5f : 9.5f;
     }
 
 
@@ -155,7 +155,7 @@ public class L7Girl : SCTouchBaseDelegate {
 
         Vector3 q = transform.position;
         q.y = m_Destination.y;
-        transform.position = m_Destination;
+        transform.position = q;
 
         EndFlyState();
         

@@ -101,7 +101,7 @@ public class L7Searover : L7TouchBase
         {
             b = false;
         }
-        else if (Random.Range(100, 200) > 100)
+        else if (Random.Range(100, 200) >= 150)
         {
             b = false;
         }

@@ -14,8 +14,8 @@ public class L8SandPile : L8TouchBase
             // Taps are ignored while CanTouchTime refuses or while the tower-change animation is
             // running.
             if (CanTouchTime () && !Singleton<L8Make>.Single.IsRunning ()) {
-                StopCoroutine (_processToButtonEffect ());
-                StartCoroutine (_processToButtonEffect ());
+                StopCoroutine ("_processToButtonEffect");
+                StartCoroutine ("_processToButtonEffect");
                 L8ActionMain.Manager.onActionClickToChangedTower ();
             }
             return false;

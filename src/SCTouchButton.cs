@@ -96,9 +96,9 @@ public class SCTouchButton : SCTouchBase2D {
 	}
 	
 	public override bool OnTouchUp(Vector3 T){
-		// clickTime is never updated, so this holds once 0.16 s of game time has passed since
-		// start.
+		// A click within 0.16 s of the last one is ignored.
 		if (Time.time - clickTime > 0.16f) {
+			clickTime = Time.time;
 			OnClick();
 		}
 		// Returning false keeps the gesture armed, so OnTouchOver follows and restores the source

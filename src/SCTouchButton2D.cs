@@ -91,9 +91,9 @@ public class SCTouchButton2D : SCTouchBase2D {
 	}
 	
 	public override bool OnTouchUp(Vector3 T){
-		// clickTime stays 0, so this compares against game start: clicks within the first 0.16 s
-		// are ignored.
+		// A click within 0.16 s of the last one is ignored.
 		if (Time.time - clickTime > 0.16f) {
+			clickTime = Time.time;
 			OnClick();
 		}
 		return false;

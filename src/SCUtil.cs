@@ -32,6 +32,6 @@ public class SCUtil
 	public static void iTweenValueTo(GameObject g,DelegateVFromF T,float t,float from=0,float to=1,iTween.EaseType TYPE=iTween.EaseType.easeInSine)
 	{
 		// iTween calls onupdate by method name on g, so T must be a method of a component on g.
-		iTween.ValueTo(g,iTween.Hash("time",t,"from",from,"to",to,"easetype",TYPE,"onupdate",""+T.Method));
+		iTween.ValueTo(g,iTween.Hash("time",t,"from",from,"to",to,"easetype",TYPE,"onupdate",T.Method.Name));
 	}
 }

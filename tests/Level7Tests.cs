@@ -31,21 +31,23 @@ public class Level7Tests : Play
         Assert.Equal("girl_haitun", Find("L7Girl").GetComponent<Animator>().CurrentState);
         Host.Run(5);
         Assert.Equal("girl_yy", Find("L7Girl").GetComponent<Animator>().CurrentState);
+        Assert.InRange(Find("L7Girl").transform.position.x, 1.5f, 4.5f);
     }
 
     [Fact]
     public void TheGirlSwimsSilentlyWhileOutOfView()
     {
-        int heard = 0, framesOut = 0;
+        int heard = 0, framesOut = 0, framesRight = 0;
         for (int i = 0; i < 25 * 60; i++)
         {
             int before = Host.Printed.Count;
             Host.Frame();
             bool inView = Mathf.Abs(Find("L7Girl").transform.position.x) <= 7.5f + 0.05f;
             if (!inView) framesOut++;
+            if (Find("L7Girl").transform.position.x > 7.5f) framesRight++;
             if (Host.Printed.IndexOf("[sound] seven_xiaonvhai_daijiyouyong", before) >= 0) { Assert.True(inView); heard++; }
         }
-        Assert.True(framesOut > 2 * 60 && heard > 3);
+        Assert.True(framesOut > 2 * 60 && framesRight > 0 && heard > 3);
     }
 
     [Fact]

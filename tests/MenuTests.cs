@@ -48,6 +48,7 @@ public class MenuTests : Play
         Assert.Equal(1, SCTouchBaseRoot2D.GGState);
         Assert.False(Host.QuitRequested);
 
+        Host.Run(0.2f);
         Pointer.Tap(-6, 4);
         Pointer.Tap(-1.5f, -1);
         Assert.True(Host.QuitRequested);
