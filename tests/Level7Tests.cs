@@ -42,9 +42,10 @@ public class Level7Tests : Play
         {
             int before = Host.Printed.Count;
             Host.Frame();
-            bool inView = Mathf.Abs(Find("L7Girl").transform.position.x) <= 7.5f + 0.05f;
+            float x = Find("L7Girl").transform.position.x;
+            bool inView = Mathf.Abs(x) <= 7.5f + 0.05f;
             if (!inView) framesOut++;
-            if (Find("L7Girl").transform.position.x > 7.5f) framesRight++;
+            if (x > 7.5f) framesRight++;
             if (Host.Printed.IndexOf("[sound] seven_xiaonvhai_daijiyouyong", before) >= 0) { Assert.True(inView); heard++; }
         }
         Assert.True(framesOut > 2 * 60 && framesRight > 0 && heard > 3);
